@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Timed intro: loading screen, music, eight text panels, then enabling carregar001. Space skips
+/// Timed intro: loading screen, music, eight text panels, then enabling iniciarcena001. Space skips
 /// the intro once the first text is showing.
 /// </summary>
 public class ControladorTexto : MonoBehaviour
@@ -103,8 +103,8 @@ public class ControladorTexto : MonoBehaviour
     IEnumerator tmp2()
     {
         yield return new WaitForSeconds(2);
-        // carregar001 must be on this same GameObject, or GetComponent returns null here.
-        GetComponent<carregar001>().enabled = true;
+        // iniciarcena001 must be on this same GameObject, or GetComponent returns null here.
+        GetComponent<iniciarcena001>().enabled = true;
     }
 
     IEnumerator tmp()
@@ -174,9 +174,9 @@ public class ControladorTexto : MonoBehaviour
         pivosom.SetActive(false);
 
         yield return new WaitForSeconds(4);
-        // If the intro is not skipped, the same carregar001 enable ends it about 4.8 s after the
+        // If the intro is not skipped, the same iniciarcena001 enable ends it about 4.8 s after the
         // last text hides.
-        GetComponent<carregar001>().enabled = true;
+        GetComponent<iniciarcena001>().enabled = true;
 
 
 

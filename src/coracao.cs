@@ -39,7 +39,7 @@ public class coracao : MonoBehaviour {
 			// canvas has been shown.
 			if (irMenu && Input.GetKey (KeyCode.Space)) {
 
-			SceneManager.LoadScene("menu");
+			SceneManager.LoadScene("Menu");
 				
 		}
 	

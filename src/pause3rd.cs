@@ -79,8 +79,7 @@ public class pause3rd : MonoBehaviour {
 
 	public void SairMenu()
 	{
-		// Loads "Menu", while coracao loads "menu"; scene names must match the build settings
-		// exactly.
+		// Scene names must match the build settings exactly.
 		SceneManager.LoadScene("Menu");
 	}
 
