@@ -86,11 +86,18 @@ public abstract class Cena
         return alvo;
     }
 
+    /// <summary>Turns the box in front of the camera into one tagged tag, and runs a frame.</summary>
+    protected static void Ver(GameObject alvo, string tag)
+    {
+        alvo.tag = tag;
+        Engine.Frame(0.1f);
+    }
+
     static float decorrido;
 
     protected static void Rodar(float segundos, float passo = 0.5f)
     {
-        for (float t = 0; t < segundos - 1e-4f; t += passo) Engine.Frame(passo);
+        for (float resta = segundos; resta > 1e-4f; resta -= passo) Engine.Frame(Math.Min(passo, resta));
         decorrido += segundos;
     }
 

@@ -66,7 +66,7 @@ namespace UnityEngine
             Time.deltaTime = scaled;
             Call("Update");
             foreach (var r in routines.ToList())
-                if (!r.dead && r.frame != frame && time + 1e-6 >= r.until) Resume(r);
+                if (!r.dead && r.frame != frame && time + 1e-4 >= r.until) Resume(r);
             routines.RemoveAll(r => r.dead);
             Call("LateUpdate");
             Call("OnGUI");
