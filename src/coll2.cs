@@ -68,7 +68,7 @@ public class coll2 : MonoBehaviour {
 		player.transform.position =	pos3.transform.position;
 		yield return new WaitForSeconds (1f);
 		player.transform.position =	pos4.transform.position;
-		yield return new WaitForSeconds (5f);
+		yield return new WaitForSeconds (4f);
 		player.transform.position =	pos5.transform.position;
 	}
 

@@ -76,10 +76,13 @@ public abstract class Cena
         Comecar(0.1f);
     }
 
+    /// <summary>Camera.main, at the origin facing +z.</summary>
+    protected static Camera Camara() => new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
+
     /// <summary>Camera.main at the origin, facing a box tagged tag whose near face is dist ahead.</summary>
     protected static GameObject Olhar(string tag, float dist = 1f)
     {
-        if (Camera.main == null) new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        if (Camera.main == null) Camara();
         var alvo = new GameObject(tag) { tag = tag };
         alvo.transform.position = new Vector3(0, 0, dist + 0.5f);
         alvo.AddComponent<BoxCollider>();
