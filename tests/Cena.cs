@@ -64,6 +64,15 @@ public abstract class Cena
         return p;
     }
 
+    /// <summary>A box collider tagged tag, away from every trigger.</summary>
+    protected static GameObject Peca(string tag)
+    {
+        var go = new GameObject(tag) { tag = tag };
+        go.transform.position = new Vector3(-50, 0, 0);
+        go.AddComponent<BoxCollider>();
+        return go;
+    }
+
     protected static void Entrar(GameObject quem, Component gatilho)
     {
         quem.transform.position = gatilho.transform.position;

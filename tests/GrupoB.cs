@@ -179,6 +179,10 @@ public class GrupoB : Cena
         Apertar(KeyCode.E);
         Assert.False(anim.GetBool("abre"));
         Entrar(jogador, s);
+        Sair(jogador);
+        Apertar(KeyCode.E);
+        Assert.False(anim.GetBool("abre"));
+        Entrar(jogador, s);
         s.enabled = false;
         Apertar(KeyCode.E);
         Assert.False(anim.GetBool("abre"));
@@ -368,8 +372,10 @@ public class GrupoB : Cena
         var d = Novo<desativarLuz>();
         var alvo = Olhar("outro");
         Engine.Frame(0.1f);
+        alvo.transform.position = new Vector3(0, 0, 2.5f);
+        Ver(alvo, "buraco");
         Assert.False(verBuraco.ativar || d.modelo.activeSelf);
-        alvo.tag = "buraco";
+        alvo.transform.position = new Vector3(0, 0, 1.5f);
         Comecar(0.1f);
         Assert.True(verBuraco.ativar && d.modelo.activeSelf);
         Esconde(1.5f, d.modelo, d.luzApagar);
@@ -466,14 +472,6 @@ public class GrupoB : Cena
         Assert.Equal(1, Angulo(s.cubo.transform.forward, Vector3.forward), 3);
     }
 
-    static GameObject Peca(string tag)
-    {
-        var go = new GameObject(tag) { tag = tag };
-        go.transform.position = new Vector3(-50, 0, 0);
-        go.AddComponent<BoxCollider>();
-        return go;
-    }
-
     [Fact]
     public void B24_ChecarSenhaTR_as_duas_pecas_TR_mostram_o_inimigo()
     {
@@ -520,6 +518,29 @@ public class GrupoB : Cena
         Assert.True(s.gameObject.activeSelf);
         Ate(1);
         Assert.False(s.gameObject.activeSelf);
+        tremor.enabled = false;
+        Assert.Equal(-100, s.camefctTerremoto.transform.position.y);
+    }
+
+    [Fact]
+    public void B24_B25_uma_peca_que_sai_da_vaga_deixa_de_contar()
+    {
+        SennhaTR1.TR1 = senha1olho.senha1 = false;
+        var tr = Novo<SennhaTR1>(true);
+        var olho = Novo<senha1olho>(true);
+        olho.transform.position = new Vector3(10, 0, 0);
+        Comecar();
+        var peca = Peca("TR");
+        Entrar(peca, tr);
+        Assert.True(SennhaTR1.TR1);
+        Entrar(peca, olho);
+        Assert.False(SennhaTR1.TR1 || senha1olho.senha1);
+        peca.tag = "olho";
+        Sair(peca);
+        Entrar(peca, olho);
+        Assert.True(senha1olho.senha1);
+        Sair(peca);
+        Assert.False(senha1olho.senha1);
     }
 
     [Fact]

@@ -14,12 +14,17 @@ public class GrupoC : Cena
         return s;
     }
 
-    static GameObject Outro(string tag)
+    [Fact]
+    public void C_os_gatilhos_do_jogador_ignoram_outros_objetos()
     {
-        var go = new GameObject(tag) { tag = tag };
-        go.transform.position = new Vector3(-50, 0, 0);
-        go.AddComponent<BoxCollider>();
-        return go;
+        var desativar = Novo<Desativar>(true);
+        var sons = Novo<ativarsons>(true);
+        var radio = Novo<desativarRadio>(true);
+        var susto = Novo<sustoCorredorColisor>(true);
+        Comecar();
+        Entrar(Peca("Untagged"), desativar);
+        Assert.False(desativar.desativador.activeSelf || sons.sons.activeSelf || susto.mosntro.activeSelf);
+        Assert.True(radio.Radio.activeSelf && sons.este.enabled && susto.este.enabled);
     }
 
     [Fact]
@@ -176,7 +181,7 @@ public class GrupoC : Cena
     public void C13_colisorPlayer_so_o_jogador_o_destroi()
     {
         var s = Pronto<colisorPlayer>(out var j);
-        Entrar(Outro("outro"), s);
+        Entrar(Peca("outro"), s);
         Assert.True(s);
         Entrar(j, s);
         Assert.False(s);
@@ -267,7 +272,7 @@ public class GrupoC : Cena
         var s = Pronto<desativarDR>(out var j);
         Entrar(j, s);
         Assert.True(s.dr.activeSelf);
-        Entrar(Outro("piso"), s);
+        Entrar(Peca("piso"), s);
         Assert.False(s.dr.activeSelf);
     }
 
@@ -276,7 +281,7 @@ public class GrupoC : Cena
     {
         var s = Pronto<desativarPortaBatendo>(out _);
         var anim = s.porta.AddComponent<Animator>();
-        Entrar(Outro("Door"), s);
+        Entrar(Peca("Door"), s);
         Assert.False(anim.enabled);
     }
 

@@ -15,7 +15,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public static Vector3 zero => new Vector3(0, 0, 0);
         public static Vector3 forward => new Vector3(0, 0, 1);
         public static Vector3 up => new Vector3(0, 1, 0);
 
@@ -27,7 +26,7 @@ namespace UnityEngine
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 
         public float magnitude => MathF.Sqrt(Dot(this, this));
-        public Vector3 normalized => magnitude > 1e-6f ? this / magnitude : zero;
+        public Vector3 normalized => magnitude > 1e-6f ? this / magnitude : new Vector3(0, 0, 0);
 
         internal static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
         internal static Vector3 Cross(Vector3 a, Vector3 b) =>
@@ -42,8 +41,6 @@ namespace UnityEngine
             float distance = toTarget.magnitude;
             return distance <= maxDistanceDelta || distance == 0 ? target : current + toTarget / distance * maxDistanceDelta;
         }
-
-        public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
     }
 
     public struct Quaternion
