@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class shake : MonoBehaviour
 {
-    public float forca = 0.05f;
+    float forca = 0.05f;
     Vector3 posicaoInicial;
 
     void OnEnable()

@@ -76,7 +76,7 @@ namespace UnityEngine
 
         static void Call(string message)
         {
-            foreach (var b in objects.ToList().SelectMany(Behaviours).ToList())
+            foreach (var b in objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
             {
                 if (b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy) continue;
                 if (!b.started)
