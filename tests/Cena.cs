@@ -134,6 +134,15 @@ public abstract class Cena
     /// <summary>The objects come to be inactive at s seconds, not before.</summary>
     protected static void Esconde(float s, params GameObject[] gs) => Muda(s, false, gs);
 
+    /// <summary>The scene named nome comes to be active at s seconds, not before.</summary>
+    protected static void AbreCena(float s, string nome)
+    {
+        Ate(s - 0.5f);
+        Assert.Equal("", cena);
+        Ate(s);
+        Assert.Equal(nome, cena);
+    }
+
     static void Muda(float s, bool ativo, GameObject[] gs)
     {
         Ate(s - 0.5f);

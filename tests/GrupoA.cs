@@ -17,10 +17,7 @@ public class GrupoA : Cena
         Mostra(5, s.logo);
         Mostra(12, s.logo2);
         Mostra(19, s.load);
-        Ate(25.5f);
-        Assert.Equal("", cena);
-        Ate(26);
-        Assert.Equal("Menu", cena);
+        AbreCena(26, "Menu");
     }
 
     static ControladorTexto Intro(out iniciarcena001 ini)
@@ -129,10 +126,7 @@ public class GrupoA : Cena
         Esconde(10, s.pivotexto1);
         Mostra(12, s.texto2);
         Esconde(17, s.pivotexto2);
-        Ate(22.5f);
-        Assert.Equal("", cena);
-        Ate(23);
-        Assert.Equal("003", cena);
+        AbreCena(23, "003");
     }
 
     [Fact]
@@ -147,10 +141,7 @@ public class GrupoA : Cena
         Esconde(19, s.pivotxt2);
         Mostra(21, s.txt3);
         Esconde(28, s.pivotxt3);
-        Ate(34.5f);
-        Assert.Equal("", cena);
-        Ate(35);
-        Assert.Equal("03", cena);
+        AbreCena(35, "03");
     }
 
     static Pause PauseDe(GameObject go, GameObject jogador)
@@ -396,10 +387,7 @@ public class GrupoA : Cena
         Assert.False(s.desativarCam.GetComponent<Camera>().enabled);
         Assert.False(s.playr.GetComponent<FirstPersonController>().enabled);
         Mostra(407, s.panelPreto);
-        Ate(408.5f);
-        Assert.Equal("", cena);
-        Ate(409);
-        Assert.Equal("01", cena);
+        AbreCena(409, "01");
     }
 
     [Fact]
@@ -418,10 +406,7 @@ public class GrupoA : Cena
     {
         Novo<nexscene>();
         Comecar();
-        Ate(299.5f);
-        Assert.Equal("", cena);
-        Ate(300);
-        Assert.Equal("centro2", cena);
+        AbreCena(300, "centro2");
     }
 
     [Fact]

@@ -154,10 +154,7 @@ public class GrupoC : Cena
         Mostra(0.3f, s.portabate);
         Mostra(30.3f, s.luzaenfaquecendo);
         Assert.False(s.desativarLuz.activeSelf);
-        Ate(89.8f);
-        Assert.Equal("", cena);
-        Ate(90.3f);
-        Assert.Equal("004", cena);
+        AbreCena(90.3f, "004");
     }
 
     [Fact]
@@ -203,10 +200,7 @@ public class GrupoC : Cena
         Assert.True(s.camSusto.activeSelf);
         Mostra(84, s.somefeito);
         Mostra(85, s.Panel);
-        Ate(86.5f);
-        Assert.Equal("", cena);
-        Ate(87);
-        Assert.Equal("cenatexto3", cena);
+        AbreCena(87, "cenatexto3");
     }
 
     [Fact]
@@ -338,10 +332,7 @@ public class GrupoC : Cena
         Ocultos(s.Panel);
         Entrar(j, s);
         Assert.True(s.Panel.activeSelf);
-        Ate(1.5f);
-        Assert.Equal("", cena);
-        Ate(2);
-        Assert.Equal("CenaTexto", cena);
+        AbreCena(2, "CenaTexto");
     }
 
     [Fact]
