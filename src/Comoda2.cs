@@ -188,7 +188,7 @@ public class Comoda2 : MonoBehaviour
         //----------------------------------------------------------------------
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         // The ray runs from the camera tagged MainCamera through the mouse for 1.5 units; a miss
-        // leaves every flag and prompt as it was.
+        // clears every flag and prompt.
         RaycastHit hit;
 
         if (Physics.Raycast(ray, out hit, 1.5f))
@@ -260,6 +260,19 @@ public class Comoda2 : MonoBehaviour
                 imagem5.SetActive(false);
                 abre5 = false;
             }
+        }
+        else
+        {
+            abre = false;
+            abre2 = false;
+            abre3 = false;
+            abre4 = false;
+            abre5 = false;
+            imagem.SetActive(false);
+            imagem2.SetActive(false);
+            imagem3.SetActive(false);
+            imagem4.SetActive(false);
+            imagem5.SetActive(false);
         }
 
     }

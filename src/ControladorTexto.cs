@@ -62,6 +62,7 @@ public class ControladorTexto : MonoBehaviour
 
     public GameObject pivo;
     public GameObject pivoload;
+    IEnumerator rotina;
 
 
 
@@ -78,15 +79,14 @@ public class ControladorTexto : MonoBehaviour
 
 
         txtPodePular.SetActive(false);
+        rotina = tmp();
+        StartCoroutine(rotina);
         
     }
 
     // Update is called once per frame
     void Update()
     {
-        // A new tmp starts on every frame, so the timeline is started over and over with each copy
-        // offset by one frame.
-        StartCoroutine(tmp());
         
 
         if (podePular == true && Input.GetKey(KeyCode.Space) == true)
@@ -94,9 +94,8 @@ public class ControladorTexto : MonoBehaviour
             panel.SetActive(true);
             pivo.SetActive(false);
             StartCoroutine(tmp2());
-            // StopCoroutine(tmp()) creates a new iterator rather than the running one, so it stops
-            // none of the started copies.
-            StopCoroutine(tmp());
+            StopCoroutine(rotina);
+            podePular = false;
         }
     }
 

@@ -63,6 +63,7 @@ public class EventoPorta : MonoBehaviour {
 		script.enabled = false;
 		este.enabled = false;
 		info.enabled = false;
+		perto = false;
 		
 		yield return new WaitForSeconds (1f);
 		txt.SetActive (true);

@@ -117,8 +117,6 @@ public class Fragmento2 : MonoBehaviour
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
         RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
 
-        // Nothing is reset when the ray hits nothing within 1.5 units, so a prompt and its pegar
-        // flag can stay set after the player looks away into empty space.
         if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
             Debug.DrawLine(ray.origin, vlw.point);
@@ -155,6 +153,15 @@ public class Fragmento2 : MonoBehaviour
                 txtPegarFragment4.SetActive(false);
                 pegar4 = false;
             }
+        }
+        else
+        {
+            pegar2 = false;
+            pegar3 = false;
+            pegar4 = false;
+            txtPegarFragment2.SetActive(false);
+            txtPegarFragment3.SetActive(false);
+            txtPegarFragment4.SetActive(false);
         }
     }
 

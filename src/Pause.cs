@@ -87,6 +87,8 @@ public class Pause : MonoBehaviour {
     }
     public void SairMenu()
     {
+        Time.timeScale = 1;
+        AudioListener.pause = false;
         SceneManager.LoadScene(nomeCenaJogo);
     }
     public void volume()

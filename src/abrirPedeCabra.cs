@@ -112,5 +112,13 @@ public class abrirPedeCabra : MonoBehaviour
 
 
         }
+        else
+        {
+            peDeCabraObjetor = false;
+            usarPedecabra = false;
+            txtpeDeCabraObjeto.SetActive(false);
+            txtUsarpedeCAbra.SetActive(false);
+            txtEmperrado.SetActive(false);
+        }
     }
 }

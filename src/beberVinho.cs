@@ -30,6 +30,7 @@ public class beberVinho : MonoBehaviour
             play.GetComponent<FirstPersonController>().enabled = false;
             colisor.enabled = false;
             StartCoroutine(tmp());
+            interac = false;
         }
     }
     void OnTriggerEnter(Collider other)
@@ -55,8 +56,7 @@ public class beberVinho : MonoBehaviour
     IEnumerator tmp()
     {
         yield return new WaitForSeconds(1);
-        // Cleared here so the prompt and E stop working even while the player stays in the
-        // trigger.
+        // Cleared here so the prompt hides even while the player stays in the trigger.
         interac = false;
         canvasInteract.SetActive(false);
         play.GetComponent<FirstPersonController>().enabled = true;

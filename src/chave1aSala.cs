@@ -119,5 +119,13 @@ public class chave1aSala : MonoBehaviour
 
 
         }
+        else
+        {
+            vaiAbrir = false;
+            achouKey = false;
+            txtFaltaChave.SetActive(false);
+            txtachouChave.SetActive(false);
+            txtChave.SetActive(false);
+        }
     }
 }

@@ -37,8 +37,8 @@ public class coletarOuro : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// GetKey, not GetKeyDown, so this fires every frame E is held and the pickup sound can
-		// play many times over.
+		// GetKey, not GetKeyDown; the gold hides at once, so the raycast below clears its flag and
+		// the pickup sound plays once.
 		if (pegar1 && Input.GetKey(KeyCode.E))
 		{
 			ouro1.SetActive (false);
@@ -70,8 +70,6 @@ public class coletarOuro : MonoBehaviour {
 		RaycastHit hit;
 
 
-		// The flags and prompts only change when the ray hits something; looking at empty space
-		// leaves the last prompt and flag as they were.
 		if (Physics.Raycast (ray, out hit, 1.5f)) {
 
 			Debug.DrawLine (ray.origin, hit.point);
@@ -124,6 +122,15 @@ public class coletarOuro : MonoBehaviour {
 			}
 
 
+		} else {
+			pegar1 = false;
+			pegar2 = false;
+			pegar3 = false;
+			pegar4 = false;
+			TXTouro1.SetActive (false);
+			TXTouro2.SetActive (false);
+			TXTouro3.SetActive (false);
+			TXTouro4.SetActive (false);
 		}
 
 	

@@ -28,6 +28,7 @@ public class colisorFinalcena03 : MonoBehaviour
             porta1.SetActive(false);
             porta2.SetActive(true);
             StartCoroutine(tmp());
+            ativar = false;
         }
     }
     void OnTriggerEnter(Collider other)

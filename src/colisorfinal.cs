@@ -38,6 +38,7 @@ public class colisorfinal : MonoBehaviour
             // The ending sequence starts once the player has entered. From that point the player
             // cannot stop it.
             StartCoroutine(tmp());
+            ativo = false;
         }
     }
 

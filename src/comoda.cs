@@ -227,7 +227,18 @@ public class comoda : MonoBehaviour {
 				imagem5.SetActive (false);
 				abre5 = false;
 			}
-		} 
+		} else {
+			abre = false;
+			abre2 = false;
+			abre3 = false;
+			abre4 = false;
+			abre5 = false;
+			imagem.SetActive (false);
+			imagem2.SetActive (false);
+			imagem3.SetActive (false);
+			imagem4.SetActive (false);
+			imagem5.SetActive (false);
+		}
 	
 	}
 }

@@ -99,6 +99,12 @@ public class coracao : MonoBehaviour {
 
 
 
+		} else {
+			podepegar = false;
+			UsarFaca = false;
+			txtfacaObject.SetActive (false);
+			txtsemfaca.SetActive (false);
+			txtUsarfaca.SetActive (false);
 		}
 
 	}

@@ -170,7 +170,6 @@ public class djintor1 : MonoBehaviour
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
         RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
 
-       // pode, pode2 and pode3 keep their last values when the ray hits nothing within 1.5 units.
        if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
             Debug.DrawLine(ray.origin, vlw.point);
@@ -208,6 +207,15 @@ public class djintor1 : MonoBehaviour
                 pode3 = false;
             }
 
+        }
+        else
+        {
+            pode = false;
+            pode2 = false;
+            pode3 = false;
+            txtDj1.SetActive(false);
+            txtDj2.SetActive(false);
+            txtDj3.SetActive(false);
         }
 
 

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Forces the door open with E while the player is inside the trigger. GetKeyDown fires once per
-/// press, but each press starts another tmp.
+/// press, but each press before the colliders go off starts another tmp.
 /// </summary>
 public class forcarPorta : MonoBehaviour
 {
@@ -60,6 +60,7 @@ public class forcarPorta : MonoBehaviour
         // again.
         este.enabled = false;
         info.enabled = false;
+        perto = false;
 
         anim.SetBool("forcar", false);
 

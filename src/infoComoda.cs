@@ -20,7 +20,6 @@ public class infoComoda : MonoBehaviour
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
         RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
 
-       // When the ray hits nothing, the prompt keeps its last state.
        if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
             Debug.DrawLine(ray.origin, vlw.point);
@@ -33,6 +32,10 @@ public class infoComoda : MonoBehaviour
             {
                 txtEmpurra.SetActive(false);
             }
+        }
+        else
+        {
+            txtEmpurra.SetActive(false);
         }
     }
 }

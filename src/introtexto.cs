@@ -48,6 +48,7 @@ public GameObject pivoVideo;
   public  GameObject PanelBlack;
     public GameObject load;
     public GameObject pivoskp;
+    IEnumerator rotina;
 
      void Start()
     {
@@ -55,13 +56,14 @@ public GameObject pivoVideo;
         Cursor.visible = false;
         pularTxt.SetActive(false);
         load.SetActive(false);
+        rotina = tmp();
+        StartCoroutine(rotina);
 
     }
 
     // Update is called once per frame
     void Update()
     {
-    StartCoroutine(tmp());
 
     // iniciar is set by the timeline at 69 seconds, and from then on carregarInicio is enabled.
     if(iniciar)
@@ -74,7 +76,8 @@ public GameObject pivoVideo;
     // enough.
     if(podePular && Input.GetKey(KeyCode.Space))
     {
-        StopCoroutine(tmp());
+        StopCoroutine(rotina);
+        podePular = false;
         pivoVideo.SetActive(false);
         PanelBlack.SetActive(true);
         StartCoroutine(iniciarCena2());

@@ -21,7 +21,7 @@ public class lanterna : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The light's enabled state follows on every frame. F flips it and plays acende.
+        // The light's enabled state follows on every frame. F flips it and plays acende or apaga.
         if(on == true)
         {
             flashlight.GetComponent<Light>().enabled = true;
@@ -34,7 +34,7 @@ public class lanterna : MonoBehaviour
         if(Input.GetKeyDown(KeyCode.F))
         {
             on = !on;
-            GetComponent<AudioSource>().PlayOneShot(acende);
+            GetComponent<AudioSource>().PlayOneShot(on ? acende : apaga);
         }
 
         

@@ -79,6 +79,8 @@ public class pause3rd : MonoBehaviour {
 
 	public void SairMenu()
 	{
+		Time.timeScale = 1;
+		AudioListener.pause = false;
 		// Scene names must match the build settings exactly.
 		SceneManager.LoadScene("Menu");
 	}

@@ -73,6 +73,11 @@ public class pegarLanternaSala1 : MonoBehaviour
                 pega = false;
             }
         }
+        else
+        {
+            pega = false;
+            txtLuz.SetActive(false);
+        }
 
        
 

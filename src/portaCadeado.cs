@@ -121,6 +121,15 @@ public class portaCadeado : MonoBehaviour
 
             }
         }
+        else
+        {
+            comCadeado = false;
+            vergalhao0 = false;
+            usarVergalhao = false;
+            txtComcadeado.SetActive(false);
+            txtvegalhao.SetActive(false);
+            txtUsarVergalhao.SetActive(false);
+        }
     }
 
     /// <summary>

@@ -29,8 +29,7 @@ public class portaCamara : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Disabling este stops the ray from hitting the door again, but abriCamara stays true
-        // until the ray hits something else.
+        // Disabling este stops the ray from hitting the door again, so abriCamara is cleared.
         if (abriCamara == true && Input.GetKey(KeyCode.E) == true)
         {
             anm.SetBool("abrir", true);
@@ -65,6 +64,11 @@ public class portaCamara : MonoBehaviour
 
 
 
+        }
+        else
+        {
+            abriCamara = false;
+            txtAbriCamara.SetActive(false);
         }
     }
     IEnumerator tmp()

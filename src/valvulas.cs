@@ -163,8 +163,8 @@ public class valvulas : MonoBehaviour
 
 
 
-        // Each check below resets its flag whenever the hit carries another tag. If the ray hits
-        // nothing, no flag changes, so the last prompt and flag stay as they were.
+        // Each check below resets its flag whenever the hit carries another tag, and a miss resets
+        // them all.
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         RaycastHit hit;
         if (Physics.Raycast(ray, out hit, 1.5f))
@@ -258,6 +258,20 @@ public class valvulas : MonoBehaviour
             }
 
 
+        }
+        else
+        {
+            abre = false;
+            abre2 = false;
+            abre3 = false;
+            PegarValvula = false;
+            colocaValvuva = false;
+            txtValve.SetActive(false);
+            txtValve2.SetActive(false);
+            txtValve3.SetActive(false);
+            txtValvulaObjeto.SetActive(false);
+            txtSemValvula.SetActive(false);
+            TXTColocaraValvula.SetActive(false);
         }
 
     }

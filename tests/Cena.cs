@@ -113,6 +113,13 @@ public abstract class Cena
         decorrido += segundos;
     }
 
+    /// <summary>Turns the camera to empty space: the box in front of it goes, and a frame runs.</summary>
+    protected static void Vazio(GameObject alvo)
+    {
+        alvo.SetActive(false);
+        Engine.Frame(0.1f);
+    }
+
     /// <summary>A frame that starts a step: the clock of Ate counts from it.</summary>
     protected static void Comecar(float passo = 0.5f)
     {

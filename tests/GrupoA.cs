@@ -64,6 +64,18 @@ public class GrupoA : Cena
     }
 
     [Fact]
+    public void A2_ControladorTexto_Space_para_a_linha_do_tempo()
+    {
+        var s = Intro(out var ini);
+        Comecar();
+        Ate(18.5f);
+        Input.SetKey(KeyCode.Space, true);
+        Ate(19.5f);
+        Assert.True(s.panel.activeSelf);
+        Assert.True(s.pivoTxt1.activeSelf);
+    }
+
+    [Fact]
     public void A3_iniciarcena001_mostra_o_progresso_e_abre_a_cena_001()
     {
         var s = Novo<iniciarcena001>();
@@ -88,6 +100,9 @@ public class GrupoA : Cena
         var s = Intro2(out var ci);
         Comecar();
         Mostra(7, s.video, s.pularTxt);
+        s.video.SetActive(false);
+        Rodar(1);
+        Assert.False(s.video.activeSelf);
         Mostra(69, s.load);
         Ate(69.5f);
         Assert.True(ci.enabled);
@@ -99,7 +114,7 @@ public class GrupoA : Cena
     public void A4_introtexto_Space_depois_dos_7s_pula_o_video()
     {
         var s = Intro2(out var ci);
-        s.video.transform.SetParent(s.pivoVideo.transform);
+        Ocultos(s.txt1);
         Input.SetKey(KeyCode.Space, true);
         Comecar();
         Ate(7.5f);
@@ -108,6 +123,7 @@ public class GrupoA : Cena
         Assert.True(s.PanelBlack.activeSelf);
         Mostra(8.5f, s.txt72);
         Mostra(13.5f, s.load);
+        Assert.False(s.video.activeSelf || s.txt1.activeSelf);
         Ate(16);
         Assert.False(ci.enabled);
         Ate(16.5f);
@@ -225,9 +241,12 @@ public class GrupoA : Cena
         Assert.False(Cursor.visible);
         Assert.Equal(0.25f, AudioListener.volume);
         Assert.Equal(0.25f, PlayerPrefs.GetFloat("VOLUME"));
+        Apertar(KeyCode.Escape);
         s.SairMenu();
         Rodar(0.5f);
         Assert.Equal("Menu", cena);
+        Assert.Equal(1, Time.timeScale);
+        Assert.False(AudioListener.pause);
     }
 
     [Fact]
@@ -256,9 +275,12 @@ public class GrupoA : Cena
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(0.5f, AudioListener.volume);
         Assert.Equal(0.5f, PlayerPrefs.GetFloat("VOLUME"));
+        Apertar(KeyCode.Escape);
         s.SairMenu();
         Rodar(0.5f);
         Assert.Equal("Menu", cena);
+        Assert.Equal(1, Time.timeScale);
+        Assert.False(AudioListener.pause);
     }
 
     static EfeitosImagem Efeitos()

@@ -24,6 +24,11 @@ public class GrupoB : Cena
         alvo.transform.position = new Vector3(0, 0, 2.5f);
         Ver(alvo, "gavetaAbre");
         Assert.False(s.imagem.activeSelf);
+        alvo.transform.position = new Vector3(0, 0, 1.5f);
+        Ver(alvo, "gavetaAbre");
+        Vazio(alvo);
+        Apertar(KeyCode.E);
+        Assert.False(s.imagem.activeSelf || s.anm1.GetBool("abre1"));
     }
 
     [Fact]
@@ -89,6 +94,11 @@ public class GrupoB : Cena
         var alvo = Olhar("pedaco_2");
         Engine.Frame(0.1f);
         Assert.False(glitch.enabled);
+        Vazio(alvo);
+        Apertar(KeyCode.E);
+        Assert.False(s.pego1 || s.txtPegarFragment2.activeSelf);
+        alvo.SetActive(true);
+        Engine.Frame(0.1f);
         Apertar(KeyCode.E);
         Assert.False(s.fotoOBJ2.activeSelf);
         Assert.True(s.pego1);
@@ -131,6 +141,12 @@ public class GrupoB : Cena
         Engine.Frame(0.1f);
         Assert.True(s.txtEmperrado.activeSelf);
         Ver(alvo, "cabraObj");
+        Vazio(alvo);
+        Apertar(KeyCode.E);
+        Assert.True(s.peDeCabraObjeto.activeSelf);
+        Assert.False(s.txtpeDeCabraObjeto.activeSelf);
+        alvo.SetActive(true);
+        Engine.Frame(0.1f);
         Apertar(KeyCode.E);
         Assert.False(s.peDeCabraObjeto.activeSelf || s.Emperrado.enabled);
         Assert.True(s.UsarpedeCabra.enabled && s.objCamvas.activeSelf);
@@ -211,6 +227,9 @@ public class GrupoB : Cena
             Assert.True(anms[i].GetBool("desliga"));
             Apertar(KeyCode.E);
         }
+        Vazio(alvo);
+        Apertar(KeyCode.Q);
+        Assert.All(portas, p => Assert.False(p.enabled));
     }
 
     [Fact]
@@ -220,6 +239,11 @@ public class GrupoB : Cena
         Ocultos(s.somBaixo);
         var alvo = Olhar("Valve1");
         Comecar();
+        Vazio(alvo);
+        Apertar(KeyCode.E);
+        Assert.False(s.anm.GetBool("fechou") || s.txtValve.activeSelf);
+        alvo.SetActive(true);
+        Engine.Frame(0.1f);
         Apertar(KeyCode.E);
         Assert.True(s.anm.GetBool("fechou"));
         Apertar(KeyCode.Q);
@@ -286,8 +310,7 @@ public class GrupoB : Cena
         Assert.False(s.txtPortaEletric.activeSelf);
         Ver(alvo, "PortaInfo");
         Rodar(1);
-        alvo.SetActive(false);
-        Engine.Frame(0.1f);
+        Vazio(alvo);
         Assert.False(s.txtPorta.activeSelf);
     }
 
@@ -302,8 +325,7 @@ public class GrupoB : Cena
         Assert.False(s.txtVapor.activeSelf);
         Ver(alvo, "vapor");
         Rodar(1);
-        alvo.SetActive(false);
-        Engine.Frame(0.1f);
+        Vazio(alvo);
         Assert.False(s.txtVapor.activeSelf);
     }
 
@@ -315,6 +337,9 @@ public class GrupoB : Cena
         Engine.Frame(0.1f);
         Assert.True(s.txtEmpurra.activeSelf);
         Ver(alvo, "outro");
+        Assert.False(s.txtEmpurra.activeSelf);
+        Ver(alvo, "comoda");
+        Vazio(alvo);
         Assert.False(s.txtEmpurra.activeSelf);
     }
 

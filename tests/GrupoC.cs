@@ -152,8 +152,9 @@ public class GrupoC : Cena
         Assert.False(s.porta1.activeSelf);
         Assert.True(s.porta2.activeSelf);
         Mostra(0.3f, s.portabate);
+        s.portabate.SetActive(false);
         Mostra(30.3f, s.luzaenfaquecendo);
-        Assert.False(s.desativarLuz.activeSelf);
+        Assert.False(s.desativarLuz.activeSelf || s.portabate.activeSelf);
         AbreCena(90.3f, "004");
     }
 
@@ -199,7 +200,9 @@ public class GrupoC : Cena
         Ate(80.5f);
         Assert.True(s.camSusto.activeSelf);
         Mostra(84, s.somefeito);
+        s.somefeito.SetActive(false);
         Mostra(85, s.Panel);
+        Assert.False(s.somefeito.activeSelf);
         AbreCena(87, "cenatexto3");
     }
 
