@@ -66,7 +66,7 @@ public class GrupoA : Cena
     [Fact]
     public void A2_ControladorTexto_Space_para_a_linha_do_tempo()
     {
-        var s = Intro(out var ini);
+        var s = Intro(out _);
         Comecar();
         Ate(18.5f);
         Input.SetKey(KeyCode.Space, true);
