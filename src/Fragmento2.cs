@@ -115,13 +115,13 @@ public class Fragmento2 : MonoBehaviour
         // The ray is cast from the mouse position. This relies on the cursor being locked at the
         // screen centre, so the ray follows the player's view.
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
-        RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
+        RaycastHit hit; //Recebe o raio e verifica se o jogador esta colidindo
 
-        if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
+        if (Physics.Raycast(ray, out hit, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
-            Debug.DrawLine(ray.origin, vlw.point);
+            Debug.DrawLine(ray.origin, hit.point);
 
-            if (vlw.collider.gameObject.tag == "pedaco_2")
+            if (hit.collider.gameObject.tag == "pedaco_2")
             {
                 pegar2 = true;
                 txtPegarFragment2.SetActive(true);
@@ -132,7 +132,7 @@ public class Fragmento2 : MonoBehaviour
                 pegar2 = false;
             }
 
-            if (vlw.collider.gameObject.tag == "pedaco_3")
+            if (hit.collider.gameObject.tag == "pedaco_3")
             {
                 pegar3 = true;
                 txtPegarFragment3.SetActive(true);
@@ -143,7 +143,7 @@ public class Fragmento2 : MonoBehaviour
                 pegar3 = false;
             }
 
-            if (vlw.collider.gameObject.tag == "pedaco_4")
+            if (hit.collider.gameObject.tag == "pedaco_4")
             {
                 pegar4 = true;
                 txtPegarFragment4.SetActive(true);

@@ -76,15 +76,15 @@ public class chave1aSala : MonoBehaviour
         
 
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
-        RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
+        RaycastHit hit; //Recebe o raio e verifica se o jogador esta colidindo
 
        // All three tags are checked on one hit. A single collider can satisfy only one of them, so
        // the other prompts turn off.
-       if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
+       if (Physics.Raycast(ray, out hit, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
-            Debug.DrawLine(ray.origin, vlw.point);
+            Debug.DrawLine(ray.origin, hit.point);
 
-            if (vlw.collider.gameObject.tag == "faltachave")
+            if (hit.collider.gameObject.tag == "faltachave")
             {
                  txtFaltaChave.SetActive(true);
                
@@ -94,7 +94,7 @@ public class chave1aSala : MonoBehaviour
                 txtFaltaChave.SetActive(false);
             }
 
-            if (vlw.collider.gameObject.tag == "achouchave")
+            if (hit.collider.gameObject.tag == "achouchave")
             {
                    txtachouChave.SetActive(true);
                    vaiAbrir = true;
@@ -105,7 +105,7 @@ public class chave1aSala : MonoBehaviour
                 vaiAbrir = false;
             }
 
-            if (vlw.collider.gameObject.tag == "chave")
+            if (hit.collider.gameObject.tag == "chave")
             {
                 txtChave.SetActive(true);
                 achouKey = true;

@@ -168,13 +168,13 @@ public class djintor1 : MonoBehaviour
         
 
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
-        RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
+        RaycastHit hit; //Recebe o raio e verifica se o jogador esta colidindo
 
-       if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
+       if (Physics.Raycast(ray, out hit, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
-            Debug.DrawLine(ray.origin, vlw.point);
+            Debug.DrawLine(ray.origin, hit.point);
 
-            if (vlw.collider.gameObject.tag == "Dj1")
+            if (hit.collider.gameObject.tag == "Dj1")
             {
                  pode = true;
                  txtDj1.SetActive(true);
@@ -185,7 +185,7 @@ public class djintor1 : MonoBehaviour
                 pode = false;
             }
 
-            if (vlw.collider.gameObject.tag == "Dj2")
+            if (hit.collider.gameObject.tag == "Dj2")
             {
                  pode2 = true;
                  txtDj2.SetActive(true);
@@ -196,7 +196,7 @@ public class djintor1 : MonoBehaviour
                 pode2 = false;
             }
 
-            if (vlw.collider.gameObject.tag == "Dj3")
+            if (hit.collider.gameObject.tag == "Dj3")
             {
                  pode3 = true;
                  txtDj3.SetActive(true);

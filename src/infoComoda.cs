@@ -18,13 +18,13 @@ public class infoComoda : MonoBehaviour
     void Update()
     {
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
-        RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
+        RaycastHit hit; //Recebe o raio e verifica se o jogador esta colidindo
 
-       if (Physics.Raycast(ray, out vlw, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
+       if (Physics.Raycast(ray, out hit, 1.5f)) //Se tiver na distancia mininma e colidindo, determina o pejilei
         {
-            Debug.DrawLine(ray.origin, vlw.point);
+            Debug.DrawLine(ray.origin, hit.point);
 
-            if (vlw.collider.gameObject.tag == "comoda")
+            if (hit.collider.gameObject.tag == "comoda")
             {
                 txtEmpurra.SetActive(true);
             }

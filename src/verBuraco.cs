@@ -11,9 +11,9 @@ public class verBuraco : MonoBehaviour
     void Update()
     {
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Raio que verifica se o jogador esta colidindo
-        RaycastHit vlw; //Recebe o raio e verifica se o jogador esta colidindo
+        RaycastHit hit; //Recebe o raio e verifica se o jogador esta colidindo
 
-        if (Physics.Raycast(ray, out vlw, 1.5f) && vlw.collider.gameObject.tag == "buraco")
+        if (Physics.Raycast(ray, out hit, 1.5f) && hit.collider.gameObject.tag == "buraco")
         {
             ativar = true;
         }
