@@ -20,7 +20,7 @@ public class cameraInicio : MonoBehaviour
 
         txtMissao.SetActive(false);
 
-        player.GetComponent<UnityStandardAssets.Characters.FirstPerson    .FirstPersonController>().enabled = false;
+        player.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().enabled = false;
 
         player.GetComponentInChildren<Camera>().enabled = false;
 
@@ -51,7 +51,7 @@ public class cameraInicio : MonoBehaviour
         yield return new WaitForSeconds(7.2f);
         cameraInicioss.SetActive(false);
 
-        player.GetComponent<UnityStandardAssets.Characters.FirstPerson    .FirstPersonController>().enabled = true;
+        player.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().enabled = true;
 
         player.GetComponentInChildren<Camera>().enabled = true;
 

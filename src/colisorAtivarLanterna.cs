@@ -11,7 +11,7 @@ public class colisorAtivarLanterna : MonoBehaviour
     {
         // The flashlight and the scare sound start hidden, so they only appear once the player
         // enters.
-        lanterna.SetActive(false); ;
+        lanterna.SetActive(false);
         somassustar.SetActive(false);
     }
 

@@ -44,7 +44,7 @@ public class comoda : MonoBehaviour {
 	
 		if(abre)
 		{
-			relogio = relogio += Time.deltaTime;
+			relogio += Time.deltaTime;
 		}
 		if (relogio >= 1) {
 			imagem.SetActive (false);
@@ -53,7 +53,7 @@ public class comoda : MonoBehaviour {
 		
 		if (abre2)
 		{
-			relogio = relogio += Time.deltaTime;
+			relogio += Time.deltaTime;
 		}
 		if (relogio >= 1) {
 			imagem2.SetActive (false);
@@ -62,7 +62,7 @@ public class comoda : MonoBehaviour {
 
 		if (abre3)
 		{
-			relogio = relogio += Time.deltaTime;
+			relogio += Time.deltaTime;
 		}
 		if (relogio >= 1) {
 			imagem3.SetActive (false);
@@ -71,7 +71,7 @@ public class comoda : MonoBehaviour {
 
 		if (abre4)
 		{
-			relogio = relogio += Time.deltaTime;
+			relogio += Time.deltaTime;
 		}
 		if (relogio >= 1) {
 			imagem4.SetActive (false);
@@ -80,7 +80,7 @@ public class comoda : MonoBehaviour {
 
 		if (abre5)
 		{
-			relogio = relogio += Time.deltaTime;
+			relogio += Time.deltaTime;
 		}
 		if (relogio >= 1) {
 			imagem5.SetActive (false);

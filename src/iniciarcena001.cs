@@ -21,7 +21,7 @@ public class iniciarcena001 : MonoBehaviour {
 	{
 		// Loads scene "001" in the background and shows its progress as a percentage.
 		AsyncOperation sincro = SceneManager.LoadSceneAsync("001");
-		progressTxt.enabled = (true);
+		progressTxt.enabled = true;
 		while (!sincro.isDone) {
 		
 			// Loading progress stops at 0.9 until activation, so it is scaled to reach 100%: for

@@ -55,7 +55,7 @@ public class lookat : MonoBehaviour {
 			else 
 			{
 				// Just lookat
-				_myTransform.rotation = Quaternion.FromToRotation (-Vector3.forward, (new Vector3(target.position.x, target.position.y, target.position.z) - _myTransform.position).normalized);
+				_myTransform.rotation = Quaternion.FromToRotation (-Vector3.forward, (target.position - _myTransform.position).normalized);
 				// alpha fades toward 0 inside minDistance and toward 1 beyond it, moving a
 				// deltaTime * 2 fraction each frame.
 				float distance = Vector3.Distance(target.position,_myTransform.position);

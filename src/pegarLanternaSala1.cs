@@ -35,7 +35,7 @@ public class pegarLanternaSala1 : MonoBehaviour
             // relogio only accumulates time and is never reset here. Once it reaches 1 s, it hides
             // the prompt on every frame until the raycast below shows it again later in the same
             // frame.
-            relogio = relogio += Time.deltaTime;
+            relogio += Time.deltaTime;
         }
 
         if(relogio >= 1)
