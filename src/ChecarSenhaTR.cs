@@ -31,7 +31,7 @@ public class ChecarSenhaTR : MonoBehaviour
         {
             portas.SetActive(false);
             player.GetComponent<FirstPersonController>().enabled = false;
-            cam.GetComponent<Camera>().enabled = false;
+            cam.enabled = false;
             camApresenar.SetActive(true);
             ApresentarInimigo.SetActive(true);
             portaAnimada.SetActive(true);
@@ -49,7 +49,7 @@ public class ChecarSenhaTR : MonoBehaviour
         // at that point.
         yield return new WaitForSeconds(10);
         player.GetComponent<FirstPersonController>().enabled = true;
-        cam.GetComponent<Camera>().enabled = true;
+        cam.enabled = true;
         camApresenar.SetActive(false);
         ApresentarInimigo.SetActive(false);
         ativarEnymie.SetActive(true);

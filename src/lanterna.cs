@@ -24,11 +24,11 @@ public class lanterna : MonoBehaviour
         // The light's enabled state follows on every frame. F flips it and plays acende or apaga.
         if(on == true)
         {
-            flashlight.GetComponent<Light>().enabled = true;
+            flashlight.enabled = true;
         }
         else if(on == false)
         {
-            flashlight.GetComponent<Light>().enabled = false;
+            flashlight.enabled = false;
         }
 
         if(Input.GetKeyDown(KeyCode.F))
