@@ -7,7 +7,7 @@ public class abrirPedeCabra : MonoBehaviour
 {
     public BoxCollider Emperrado;
     public GameObject txtEmperrado;
-    bool peDeCabraObjetor;
+    bool pegarPedecabra;
     public GameObject peDeCabraObjeto;
     public GameObject txtpeDeCabraObjeto;
 
@@ -33,7 +33,7 @@ public class abrirPedeCabra : MonoBehaviour
     {
         // Picking up the crowbar disables the "stuck" collider and enables the collider where it
         // can be used.
-        if (peDeCabraObjetor == true && Input.GetKey(KeyCode.E) == true)
+        if (pegarPedecabra == true && Input.GetKey(KeyCode.E) == true)
         {
             Emperrado.enabled = false;
             peDeCabraObjeto.SetActive(false);
@@ -63,13 +63,13 @@ public class abrirPedeCabra : MonoBehaviour
 
             if (hit.collider.gameObject.tag == "cabraObj")
             {
-                peDeCabraObjetor = true;
+                pegarPedecabra = true;
                 txtpeDeCabraObjeto.SetActive(true);
             }
             else
             {
                 txtpeDeCabraObjeto.SetActive(false);
-                peDeCabraObjetor = false;
+                pegarPedecabra = false;
 
 
 
@@ -114,7 +114,7 @@ public class abrirPedeCabra : MonoBehaviour
         }
         else
         {
-            peDeCabraObjetor = false;
+            pegarPedecabra = false;
             usarPedecabra = false;
             txtpeDeCabraObjeto.SetActive(false);
             txtUsarpedeCAbra.SetActive(false);

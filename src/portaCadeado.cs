@@ -22,7 +22,7 @@ public class portaCadeado : MonoBehaviour
     public GameObject txtComvergalhao;
 
     public GameObject txtvegalhao;
-    bool vergalhao0;
+    bool pegarVergalhao;
 
 
     public GameObject animacaoCortar;
@@ -46,7 +46,7 @@ public class portaCadeado : MonoBehaviour
     {
        
 
-        if (vergalhao0 == true && Input.GetKey(KeyCode.E) == true)
+        if (pegarVergalhao == true && Input.GetKey(KeyCode.E) == true)
         {
             vergalhao.SetActive(false);
             txtComvergalhao.SetActive(true);
@@ -95,13 +95,13 @@ public class portaCadeado : MonoBehaviour
 
             if (hit.collider.gameObject.tag == "vergalhao")
             {
-                vergalhao0 = true;
+                pegarVergalhao = true;
                 txtvegalhao.SetActive(true);
             }
             else
             {
                 txtvegalhao.SetActive(false);
-                vergalhao0 = false;
+                pegarVergalhao = false;
 
 
 
@@ -124,7 +124,7 @@ public class portaCadeado : MonoBehaviour
         else
         {
             comCadeado = false;
-            vergalhao0 = false;
+            pegarVergalhao = false;
             usarVergalhao = false;
             txtComcadeado.SetActive(false);
             txtvegalhao.SetActive(false);
